@@ -16,7 +16,9 @@ public class NetMacroConnetorTests
       {
          WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:18980");
          NetMacroConnetorClass client = new NetMacroConnetorClass { UserID = "tester" };
-         for (int i = 0; i < 100 && client.ClearAllComands() == ""; i++) Thread.Sleep(200);
+         for (int i = 0; ; i++)
+            try { client.ClearAllComands(); break; }
+            catch (WebException) when (i < 100) { Thread.Sleep(200); }
          client.AddCommand("cpu1", "KeyDown A&B=1");
          client.AddCommand("cpu2", "Wait 100");
          Assert.Equal("cpu1 KeyDown A&B=1\ncpu2 Wait 100", client.SelectAllComand());
@@ -30,9 +32,9 @@ public class NetMacroConnetorTests
    }
 
    [Fact]
-   public void CallReturnsEmptyWhenNoServerAnswers()
+   public void CallThrowsWhenNoServerAnswers()
    {
       WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
-      Assert.Equal("", new NetMacroConnetorClass().AddCommand("cpu1", "Wait 100"));
+      Assert.Throws<WebException>(() => new NetMacroConnetorClass().AddCommand("cpu1", "Wait 100"));
    }
 }

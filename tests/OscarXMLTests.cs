@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using OscarXML;
@@ -14,6 +15,7 @@ public class OscarXMLTests
       xml.macros.DefaultMacro.Description = "old";
       xml.macros.DefaultMacro.Software = "old";
       xml.loadTXT(script);
+      File.Open(script, FileMode.Open, FileAccess.Read, FileShare.None).Dispose();
       Assert.Equal("KeyDown A\r\nWait 100\r\n", xml.macros.DefaultMacro.KeyDown.Syntax);
       Assert.Equal("by MacroAuthor", xml.macros.DefaultMacro.Description);
       Assert.Equal("Macros Effects", xml.macros.DefaultMacro.Software);
@@ -28,6 +30,8 @@ public class OscarXMLTests
       saved.macros.DefaultMacro.windowSize = new Point(800, 600);
       saved.macros.DefaultMacro.KeyDown.Syntax = "KeyDown A\r\n";
       saved.save(file);
+      saved.macros.DefaultMacro.Description = "\u001b";
+      Assert.Throws<InvalidOperationException>(() => saved.save(file));
       OscarXMLStruct opened = new OscarXMLStruct();
       opened.load(file);
       Assert.Equal("mine", opened.macros.DefaultMacro.Description);

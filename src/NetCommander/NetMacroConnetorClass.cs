@@ -6,21 +6,18 @@ namespace NetCommander {
    internal class NetMacroConnetorClass {
 
       /// <summary>
-      /// Returns an empty string on any failure, so callers cannot tell an error from an empty
-      /// reply.
+      /// A failure, such as no answer or an HTTP error, is passed on to the caller as a
+      /// WebException, so it is not taken for an empty reply.
       /// </summary>
       private string GET(string Url, string Data) {
          string Out = "";
-         try {
-            // Data must already be URL-encoded, because it is appended after "?" as is.
-            System.Net.WebRequest req = System.Net.WebRequest.Create(Url + "?" + Data);
-            System.Net.WebResponse resp = req.GetResponse();
-            System.IO.Stream stream = resp.GetResponseStream();
-            System.IO.StreamReader sr = new System.IO.StreamReader(stream);
-            Out = sr.ReadToEnd();
-            sr.Close();
-         }
-         catch { }
+         // Data must already be URL-encoded, because it is appended after "?" as is.
+         System.Net.WebRequest req = System.Net.WebRequest.Create(Url + "?" + Data);
+         using System.Net.WebResponse resp = req.GetResponse();
+         System.IO.Stream stream = resp.GetResponseStream();
+         using System.IO.StreamReader sr = new System.IO.StreamReader(stream);
+         Out = sr.ReadToEnd();
+         sr.Close();
          return Out;
       }
       private string baseUrl = "http://www.macro-server.example:8980/macros";

@@ -8,11 +8,11 @@ namespace OscarXML
       public Root macros = new Root();
 
       /// <summary>
-      /// The reader is never disposed, so the file stays open until collected.
+      /// The reader is disposed on return, so the file is not left open.
       /// </summary>
       public void loadTXT(string fileName)
       {
-         StreamReader reader = System.IO.File.OpenText(fileName);
+         using StreamReader reader = System.IO.File.OpenText(fileName);
 
          // The first line is read and discarded, so it never reaches the script.
          string tmp= reader.ReadLine();
@@ -49,21 +49,27 @@ namespace OscarXML
          catch { }
       }
       /// <summary>
-      /// FileMode.Create truncates an existing file, and failures are swallowed without notice.
+      /// Writes a temporary file beside fileName and then moves it over fileName, so a failure
+      /// leaves an existing file as it was; the failure is passed on to the caller.
       /// </summary>
       public void save(string fileName)
       {
          try
          {
-            using (Stream writer = new FileStream(fileName, FileMode.Create))
+            using (Stream writer = new FileStream(fileName + ".tmp", FileMode.Create))
             {
                XmlSerializer serializer = new XmlSerializer(typeof(Root));
                serializer.Serialize(writer, macros);
                //close the Stream.
                writer.Close();
             }
+            File.Move(fileName + ".tmp", fileName, true);
          }
-         catch { }
+         catch
+         {
+            File.Delete(fileName + ".tmp");
+            throw;
+         }
       }
    }
 
