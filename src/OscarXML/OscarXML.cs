@@ -94,8 +94,8 @@ namespace OscarXML
       public string Software = "Macros Effects";
       public string remotePassword = "";
       public int scanerKeys=1;
-      public int startKeys=119;
-      public int repeatKeys=120;
+      public int startKeys=(int)System.ConsoleKey.F8;
+      public int repeatKeys=(int)System.ConsoleKey.F9;
       public bool remoteMouseSpeed=false;
       public uint mouseSpeed=10;      
       public clGUIOption GUIOption = new clGUIOption();
