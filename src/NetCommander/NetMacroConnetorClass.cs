@@ -10,13 +10,12 @@ namespace NetCommander {
       /// WebException, so it is not taken for an empty reply.
       /// </summary>
       private string GET(string Url, string Data) {
-         string Out = "";
          // Data must already be URL-encoded, because it is appended after "?" as is.
          System.Net.WebRequest req = System.Net.WebRequest.Create(Url + "?" + Data);
          using System.Net.WebResponse resp = req.GetResponse();
          System.IO.Stream stream = resp.GetResponseStream();
-         using System.IO.StreamReader sr = new System.IO.StreamReader(stream);
-         Out = sr.ReadToEnd();
+         System.IO.StreamReader sr = new System.IO.StreamReader(stream);
+         string Out = sr.ReadToEnd();
          sr.Close();
          return Out;
       }
